@@ -170,9 +170,13 @@ namespace ContestCw
 			bool m_first0 = true;
 
 			m_new.Length = 0;
-			// The area text must be at least 9 characters long, or Substring throws. The first
-			// four characters are kept, the character at index 4 is dropped, and anything after
-			// index 8 is ignored.
+			// An area text shorter than 9 characters (an empty box too) is sent as it is. Otherwise
+			// the first four characters are kept, the character at index 4 is dropped, and
+			// anything after index 8 is ignored.
+			if (area.Length < 9)
+			{
+				return area;
+			}
 			m_new.Append(area.Substring(0, 4));
 
 			for (int m_cnt = 5; m_cnt < 9; m_cnt++)

@@ -73,7 +73,7 @@ namespace ContestCw.Tests
 		{
 			Standard();
 			Settings.Default.TXT1 = "#a";
-			foreach (var par in new[] { new[] { "OZFF-0012", "OZFFTT12" }, new[] { "OZFF-1002", "OZFF1002" } })
+			foreach (var par in new[] { new[] { "OZFF-0012", "OZFFTT12" }, new[] { "OZFF-1002", "OZFF1002" }, new[] { "OZFF-12", "OZFF-12" } })
 			{
 				ComboBox area = new ComboBox { Text = par[0] };
 				CWMain cw = new CWMain(new TextBox(), area, new TextBox { Text = "599" }, "OZ1ABC");
