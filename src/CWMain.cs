@@ -89,7 +89,6 @@ namespace ContestCw
 		public string CWOpbygTekst(string tekstInd)
 		{
 			String m_txt;
-			String tekst = String.Empty;
 
 			// The template is upper-cased before the placeholders are replaced. Lower-case
 			// placeholders therefore match, and the inserted field texts keep their own case.
@@ -169,7 +168,6 @@ namespace ContestCw
 			StringBuilder m_new = new StringBuilder();
 			bool m_first0 = true;
 
-			m_new.Length = 0;
 			// An area text shorter than 9 characters (an empty box too) is sent as it is. Otherwise
 			// the first four characters are kept, the character at index 4 is dropped, and
 			// anything after index 8 is ignored.
