@@ -132,18 +132,18 @@ namespace ContestCw
 			get { return m_myCall; }
 			set { m_myCall = value; }
 		}
-		private string FormaterRST(string m_rst)
+		private string FormaterRST(string rst)
 		{
 
 			if (Properties.Settings.Default.format_T == "5nn")
 			{
 				// Only an exact "599" is shortened. Every other report passes through unchanged.
-				if (m_rst == "599")
+				if (rst == "599")
 				{
-					m_rst = "5NN";
+					rst = "5NN";
 				}
 			}
-			return m_rst;
+			return rst;
 		}
 
 		private static string FormaterLobenr(string lobenr)
